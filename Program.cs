@@ -3,17 +3,16 @@ using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
 
-// Does the engine's part: builds each scene and runs its script.
 public static class Program {
 
     static GameObject At(float x, float y, float z) => new GameObject { transform = { position = new(x, y, z) } };
 
-    public static List<GameObject> StringGarland() {
+    public static List<GameObject> StringGarland(float step = 1) {
         var script = new GameObject().AddComponent<garland>();
         script.Center = At(0, 0, 0);
         script.StartPos = At(5, 0, 0);
         script.FinishPos = At(1, 20, 0);
-        script.Step = 1;
+        script.Step = step;
         script.Angle = 20;
         script.SendMessage("Start");
         return (List<GameObject>)typeof(garland).GetField("_light", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(script);

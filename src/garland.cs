@@ -18,7 +18,7 @@ public class garland : MonoBehaviour {
 
     private UnityEngine.Object _res;
 
-    private Color[] colors = new Color[] {new Color(255, 0, 185,255), Color.green,new Color(0,213,255,255),new Color(255,256,0,255) };
+    private Color[] colors = new Color[] {new Color(1, 0, 185/255f,1), Color.green,new Color(0,213/255f,1,1),new Color(1,1,0,1) };
 
     private GameObject _ooo;
     private System.Random rnd = new System.Random();
@@ -41,8 +41,8 @@ public class garland : MonoBehaviour {
         light.transform.parent = garlandParent.transform;
         _light.Add(light);
 
-        // Stops only once a light lands within 5 units of FinishPos.
-        while (Vector3.Distance(_curPos, FinishPos.transform.position) > 5)
+        // Stops once a light lands within 5 units of FinishPos, or the lights span the straight way.
+        while (Vector3.Distance(_curPos, FinishPos.transform.position) > 5 && _light.Count * Step < Vector3.Distance(StartPos.transform.position, FinishPos.transform.position))
         {
             var temp = (GameObject)Instantiate(_res, _curPos, Quaternion.identity);
             temp.transform.parent = garlandParent.transform;

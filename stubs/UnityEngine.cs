@@ -24,7 +24,7 @@ public static class Time { public static float deltaTime; }
 
 public class Object {
     public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) =>
-        original == null ? throw new ArgumentNullException(nameof(original)) : new GameObject { transform = { position = position } };
+        original == null ? throw new ArgumentNullException() : new GameObject { transform = { position = position } };
 }
 
 public class Transform {

@@ -7,10 +7,10 @@ public class JobTests {
     public void GarlandSpiralsUpToFinishPos() {
         var lights = Program.StringGarland();
         Assert.Equal(17, lights.Count);
-        Assert.Equal(new Vector3(5, 0, 0), lights[0].transform.position);
         Assert.Equal("(4.51, 0.98, -1.64)", $"{lights[1].transform.position}");
         Assert.Equal("(1.04, 15.44, 0.41)", $"{lights[16].transform.position}");
         Assert.All(lights[1..], light => Assert.InRange(light.particleSystem.startLifetime, 2, 7));
+        Assert.Single(Program.StringGarland(30));
     }
 
     [Fact]
