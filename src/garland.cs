@@ -46,8 +46,7 @@ public class garland : MonoBehaviour {
         {
             var temp = (GameObject)Instantiate(_res, _curPos, Quaternion.identity);
             temp.transform.parent = garlandParent.transform;
-            var colorRnd = colors[rnd.Next(colors.Length)];
-            temp.particleSystem.startColor = colorRnd;
+            temp.particleSystem.startColor = colors[rnd.Next(colors.Length)];
             // Next(6) gives 0 to 5, so lifetimes run from 2 to 7 seconds.
             temp.particleSystem.startLifetime = rnd.Next(6)+2;
             // Re-aimed from each new light, because the previous swing around Center moved it off
