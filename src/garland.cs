@@ -54,7 +54,7 @@ public class garland : MonoBehaviour {
             _direction = (FinishPos.transform.position - temp.transform.position).normalized;//направление вектора
             temp.transform.position += _direction * Step;
             // Swings Angle degrees about Center's vertical axis, which makes the chain spiral.
-            temp.transform.RotateAround(Center.transform.position, new Vector3(0, 1), Angle);
+            temp.transform.RotateAround(Center.transform.position, Vector3.up, Angle);
             _curPos = temp.transform.position;
             _light.Add(temp);
         }

@@ -5,6 +5,7 @@ using System.Reflection;
 namespace UnityEngine;
 
 public record struct Vector3(float x, float y, float z = 0) {
+    public static Vector3 up => new(0, 1);
     float magnitude => MathF.Sqrt(x * x + y * y + z * z);
     public Vector3 normalized => this * (1 / magnitude);
     public static float Distance(Vector3 a, Vector3 b) => (a - b).magnitude;
